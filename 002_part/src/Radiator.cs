@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Class with no fields or methods, so it adds no behaviour.
+/// </summary>
+public class Radiator : MonoBehaviour {
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class bounds2D : MonoBehaviour {
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}
