@@ -2,9 +2,13 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class moveViper : MonoBehaviour {
+	Transform toDrag;
+	float dist;
+	Vector3 offset;
+	bool dragging;
 	
-	// Update is called once per frame
-	void Update () {
+	// Called once per frame from Update in the other part
+	void clickToMove () {
 		//click to move
 		if(Input.GetMouseButtonDown(0)) {
 		    RaycastHit Hit = new RaycastHit();

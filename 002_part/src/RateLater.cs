@@ -10,6 +10,8 @@ public class RateLater : MonoBehaviour {
 	public GameObject transparentImage;
 	public GameObject like;
 	public GameObject later;
+	// Set by likeNow when the player rates.
+	public static int BakGroundChek, TyresChek;
 
     private void OnMouseDown() {
 		if(PlayerPrefs.GetInt("SoundPref") == 0)

@@ -14,8 +14,8 @@ public class likeNow : MonoBehaviour {
 			GetComponent<AudioSource> ().Play ();
 				}
 		// These statics are read elsewhere to react to rating.
-		Likelater.BakGroundChek = 1;
-		Likelater.TyresChek = 1;
+		RateLater.BakGroundChek = 1;
+		RateLater.TyresChek = 1;
 		likeTyreRotate = 1;
 		Application.OpenURL("market://details?id=com.car.salon.mechanic.garage");
 		gamessss.SetActive (true);

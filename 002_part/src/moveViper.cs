@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class moveViper : MonoBehaviour {
+public partial class moveViper : MonoBehaviour {
 
 	float x;
 	float y;
@@ -30,6 +30,7 @@ public class moveViper : MonoBehaviour {
 		GoogleAnalytics.instance.SendlogForView(GameAnalytics_Views.easyWash);
 	}
 	void Update () {
+				clickToMove ();
 				// Mouse position is cached every frame for OnMouseDrag.
 				x = Input.mousePosition.x;
 				y = Input.mousePosition.y;

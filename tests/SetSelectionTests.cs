@@ -1,0 +1,42 @@
+using UnityEngine;
+using Xunit;
+
+public class SetSelectionTests : Scene
+{
+	CharcaterSelection selection;
+	Set1[] sets = new Set1[4];
+
+	void Build()
+	{
+		selection = Add<CharcaterSelection>("selection", 0, 2.5f);
+		for (int i = 0; i < 4; i++)
+		{
+			sets[i] = Add<Set1>("set" + (i + 1), -3 + 2 * i, 0);
+			sets[i].simpleCarSet = i + 1;
+		}
+		Engine.Frame();
+	}
+
+	// Job 8.
+	[Fact]
+	public void StartClearsTheLastCarAndAnUnlockedSetLoadsCarSelection()
+	{
+		PlayerPrefs.SetInt("batry", 1);
+		GoBak.BatryActivity = 1;
+		bg.text_animation = 4;
+		Build();
+		Assert.Equal(0, PlayerPrefs.GetInt("batry"));
+		Assert.Equal(0, GoBak.BatryActivity);
+		Assert.Equal(0, bg.text_animation);
+		Assert.Equal(1, PlayerPrefs.GetInt("set3"));
+		Assert.True(selection.lockk.activeSelf);
+
+		Engine.Click(sets[3].gameObject);
+		Assert.Null(Engine.levelAsked);
+		Assert.Equal(0, PlayerPrefs.GetInt("set4"));
+
+		Engine.Click(sets[1].gameObject);
+		Assert.Equal(2, PlayerPrefs.GetInt("set"));
+		Assert.Equal("car_selection", Engine.levelAsked);
+	}
+}
