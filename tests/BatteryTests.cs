@@ -27,8 +27,9 @@ public class BatteryTests : Scene
 		Engine.Step(2);
 		Assert.True(bg.nextBtn.activeSelf);
 
-		// Joined, the blue cable no longer follows the pointer.
+		// Joined, the blue cable stays where it touched its terminal.
+		Vector3 joined = blue.transform.position;
 		Drag(blue.gameObject, -3, -1.5f);
-		Assert.Equal(-1, blue.transform.position.x, 1);
+		Assert.Equal(joined.x, blue.transform.position.x);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -13,19 +14,23 @@ public abstract class Scene
 {
 	protected readonly StringWriter log = new StringWriter();
 
+	// The scripts' statics as they are at launch, read before any test runs.
+	static readonly Dictionary<FieldInfo, object> launch = new Dictionary<FieldInfo, object>();
+
+	static Scene()
+	{
+		foreach (Type t in typeof(bg).Assembly.GetTypes())
+			if (typeof(MonoBehaviour).IsAssignableFrom(t))
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly) launch[f] = f.GetValue(null);
+	}
+
 	protected Scene()
 	{
 		Engine.Reset();
 		Soomla.Billing.paid = false;
 		Console.SetError(log);
-		// The scripts' statics as they are at launch.
-		foreach (Type t in typeof(bg).Assembly.GetTypes())
-		{
-			if (!typeof(MonoBehaviour).IsAssignableFrom(t)) continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-		}
+		foreach (KeyValuePair<FieldInfo, object> f in launch) f.Key.SetValue(null, f.Value);
 	}
 
 	protected static GameObject Obj(string name, float x = 0, float y = 0)
@@ -64,7 +69,7 @@ public abstract class Scene
 		return script;
 	}
 
-	// Presses on the object, moves the pointer to each point a little each frame, and releases.
+	// Presses on the object, moves the pointer to each point, a quarter unit a frame,, and releases.
 	protected static void Drag(GameObject o, params float[] xy)
 	{
 		Vector3 p = o.transform.position;
@@ -72,7 +77,8 @@ public abstract class Scene
 		Engine.Press();
 		for (int i = 0; i < xy.Length; i += 2)
 		{
-			for (int k = 1; k <= 4; k++) Engine.Move(p.x + (xy[i] - p.x) * k / 4, p.y + (xy[i + 1] - p.y) * k / 4);
+			int n = 1 + (int)(Math.Sqrt((xy[i] - p.x) * (xy[i] - p.x) + (xy[i + 1] - p.y) * (xy[i + 1] - p.y)) / 0.25);
+			for (int k = 1; k <= n; k++) Engine.Move(p.x + (xy[i] - p.x) * k / n, p.y + (xy[i + 1] - p.y) * k / n);
 			p = new Vector3(xy[i], xy[i + 1], 0);
 		}
 		Engine.Move(p.x, p.y);

@@ -16,6 +16,8 @@ public class viperCollision : MonoBehaviour {
 		if (other.CompareTag("junk")) {
 			Debug.Log ("junkTriggered");
 			Destroy (other.gameObject);
+			// One piece removed; InternalScene_bg shows the next button at 17.
+			InternalScene_bg.plus_chek++;
 		}     
 	}
 }
