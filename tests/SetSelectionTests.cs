@@ -39,4 +39,26 @@ public class SetSelectionTests : Scene
 		Assert.Equal(2, PlayerPrefs.GetInt("set"));
 		Assert.Equal("car_selection", Engine.levelAsked);
 	}
+
+	// Job 7.
+	[Fact]
+	public void TheStoreAnswersUnpaidAndOnlyAPaidAnswerRemovesTheAds()
+	{
+		Build();
+		RemoveAds removeAds = Add<RemoveAds>("removeAds", 3, -2.5f);
+		removeAds.removeAds = removeAds.gameObject;
+		Engine.Click(sets[3].gameObject);
+		Engine.Click(removeAds.gameObject);
+		Assert.Contains("purchaseFailedEvent  not paid: com.brilarel.set4", log.ToString());
+		Assert.Contains("purchaseFailedEvent  not paid: com.brilarel.removeads", log.ToString());
+		Assert.Null(Engine.levelAsked);
+		Assert.Equal(0, PlayerPrefs.GetInt("set4"));
+		Assert.Equal(0, PlayerPrefs.GetInt("showAds"));
+		Assert.True(removeAds.gameObject.activeSelf);
+
+		Soomla.Billing.paid = true;
+		Engine.Click(removeAds.gameObject);
+		Assert.Equal(1, PlayerPrefs.GetInt("showAds"));
+		Assert.False(removeAds.gameObject.activeSelf);
+	}
 }

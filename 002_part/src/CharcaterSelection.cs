@@ -154,7 +154,7 @@ public class CharcaterSelection : MonoBehaviour
     }
 
     /// <summary>
-    /// tag 4 reads key "set4". A locked or missing set (0) does nothing. An unlocked set is saved
+    /// tag 4 reads key "set4". A locked or missing set (0) asks the store. An unlocked set is saved
     /// under "set" and car_selection is loaded.
     /// </summary>
     public void SelectedSetEventListener(int tag)
@@ -163,7 +163,7 @@ public class CharcaterSelection : MonoBehaviour
         Debug.Log("Preference Value  " + PlayerPrefs.GetInt("set" + tag));
         if (PlayerPrefs.GetInt("set" + tag, 0) == 0)
         {
-
+            storeScript.PurchaseProduct(skus[tag - 1]);
         }
         else
         {

@@ -66,6 +66,7 @@ public class RemoveAds : MonoBehaviour {
 	
 	
 	void OnMouseUp() {
+		storeScript.PurchaseProduct("com.brilarel.removeads");
 		
 		
 		

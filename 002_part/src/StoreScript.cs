@@ -65,6 +65,15 @@ public class StoreScript: MonoBehaviour
 
     public void PurchaseProduct(string sku)
 	{
+		// A paid answer raises SuccessfullPurchase_Event; any other goes to purchaseFailedEvent
+		// with the store's reason.
+		string reason;
+		if (Billing.Purchase(sku, out reason)) {
+			if (SuccessfullPurchase_Event != null)
+				SuccessfullPurchase_Event(sku);
+		} else {
+			purchaseFailedEvent(reason);
+		}
 	}
 
 	private void UnlockAll()
