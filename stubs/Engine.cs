@@ -30,7 +30,7 @@ namespace UnityEngine
 
 		static Engine() { Reset(); }
 
-		// A fresh start: no objects, no prefs, time 0, and the main camera at z -10.
+		// A fresh start: no objects, no prefs, time 0, the main camera at z -10 and the pointer at 0, 0.
 		public static void Reset()
 		{
 			objects.Clear();
@@ -47,6 +47,7 @@ namespace UnityEngine
 			eye.kept = true;
 			eye.transform.position = new Vector3(0, 0, -10);
 			camera = eye.AddComponent<Camera>();
+			PointAt(0, 0);
 		}
 
 		public static void PointAt(float x, float y)

@@ -85,6 +85,15 @@ public abstract class Scene
 		Engine.Release();
 	}
 
+	// Clicks a script's object and gives the level that the click asked for.
+	protected static string Load(MonoBehaviour button)
+	{
+		Engine.Frame();
+		Engine.levelAsked = null;
+		Engine.Click(button.gameObject);
+		return Engine.levelAsked;
+	}
+
 	protected static bool Playing(GameObject o) { return o.GetComponent<AudioSource>().isPlaying; }
 	protected static bool Animating(GameObject o) { return o.GetComponent<Animation>().isPlaying; }
 }

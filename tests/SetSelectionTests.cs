@@ -61,4 +61,28 @@ public class SetSelectionTests : Scene
 		Assert.Equal(1, PlayerPrefs.GetInt("showAds"));
 		Assert.False(removeAds.gameObject.activeSelf);
 	}
+
+	// Job 9.
+	[Fact]
+	public void ACarChoiceIsStoredShowsAnAdAndLoadsTheWashASecondLater()
+	{
+		PlayerPrefs.SetInt("set", 3);
+		bg2 carSet = Add<bg2>("bg2", 0, 2.5f);
+		car_choice_value car = Add<car_choice_value>("car23");
+		car.carselection = 23;
+		Engine.Frame();
+		Assert.True(carSet.sportcar.activeSelf);
+		Assert.False(carSet.simplecar.activeSelf || carSet.Policecar.activeSelf || carSet.Humercar.activeSelf);
+		Engine.Click(car.gameObject);
+		Assert.Equal(23, PlayerPrefs.GetInt("CarSelect_Choice"));
+		Assert.Contains("ad: " + MoPubAds._interstitialOnSelectionId, log.ToString());
+		Engine.Step(0.8f);
+		Assert.Null(Engine.levelAsked);
+		Engine.Step(0.3f);
+		Assert.Equal("GP1", Engine.levelAsked);
+
+		CarChoice chosen = Add<CarChoice>("car");
+		Engine.Frame();
+		Assert.Same(chosen.car23, chosen.GetComponent<SpriteRenderer>().sprite);
+	}
 }
