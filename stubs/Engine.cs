@@ -149,12 +149,14 @@ namespace UnityEngine
 			return best;
 		}
 
-		// OnTriggerEnter2D to both objects of each pair of 2D colliders that began to overlap.
+		// OnTriggerEnter2D to both objects of each pair of 2D colliders that began to overlap. An object
+		// made this frame joins in the next, once its scripts have started, as in the engine.
 		static void Triggers()
 		{
 			List<Collider2D> all = new List<Collider2D>();
 			foreach (GameObject o in objects)
-				if (o.activeInHierarchy) foreach (Component c in o.components) if (c is Collider2D && ((Collider2D)c).enabled) all.Add((Collider2D)c);
+				if (o.activeInHierarchy && !o.components.Exists(c => c is MonoBehaviour && !((MonoBehaviour)c).started))
+					foreach (Component c in o.components) if (c is Collider2D && ((Collider2D)c).enabled) all.Add((Collider2D)c);
 			HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
