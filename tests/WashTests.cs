@@ -33,6 +33,22 @@ public class WashTests : Scene
 		Assert.True(Playing(scene.text_sound_exc));
 	}
 
+	[Fact]
+	public void TheVacuumKeepsTheGrabbedPointUnderThePointerAndStaysInItsBox()
+	{
+		moveViper vacuum = Add<moveViper>("vacuum", -1, 0);
+		Engine.Frame();
+		Engine.PointAt(-0.7f, 0.2f);
+		Engine.Press();
+		Engine.Move(0.3f, 1.2f);
+		Assert.Equal(0, vacuum.transform.position.x, 3);
+		Assert.Equal(1, vacuum.transform.position.y, 3);
+		Engine.Move(6, 1.2f);
+		Engine.Release();
+		Assert.Equal(3.6f, vacuum.transform.position.x, 3);
+		Assert.True(Animating(vacuum.gameObject));
+	}
+
 	// Job 10.
 	[Fact]
 	public void WashAndRepairGoesToolByToolToTheVacuumAndEachPraisePlaysOnce()
