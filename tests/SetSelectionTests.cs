@@ -42,7 +42,7 @@ public class SetSelectionTests : Scene
 
 	// Job 7.
 	[Fact]
-	public void TheStoreAnswersUnpaidAndOnlyAPaidAnswerRemovesTheAds()
+	public void TheStoreAnswersUnpaidAndOnlyAPaidAnswerRemovesTheAdsOrUnlocksTheSet()
 	{
 		Build();
 		RemoveAds removeAds = Add<RemoveAds>("removeAds", 3, -2.5f);
@@ -60,6 +60,15 @@ public class SetSelectionTests : Scene
 		Engine.Click(removeAds.gameObject);
 		Assert.Equal(1, PlayerPrefs.GetInt("showAds"));
 		Assert.False(removeAds.gameObject.activeSelf);
+
+		// A paid set 4 is unlocked within the frame of the click; the next click plays it.
+		Engine.Click(sets[3].gameObject);
+		Assert.Equal(1, PlayerPrefs.GetInt("set4"));
+		Assert.False(selection.lockk.activeSelf || sets[3].locked_Obj.activeSelf);
+		Assert.Null(Engine.levelAsked);
+		Engine.Click(sets[3].gameObject);
+		Assert.Equal(4, PlayerPrefs.GetInt("set"));
+		Assert.Equal("car_selection", Engine.levelAsked);
 	}
 
 	// Job 9.

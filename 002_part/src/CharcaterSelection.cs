@@ -177,12 +177,14 @@ public class CharcaterSelection : MonoBehaviour
 
 
     /// <summary>
-    /// Only logs the SKU and does not unlock a set.
+    /// Unlocks the bought set: its key ("set" and the sku's place in skus, from 1) is stored at 1.
     /// </summary>
     public void StoreSuccessfullEventListener(string sku_Id)
     {
 
         Debug.Log("Success InApp Purchase Event Called:    " + sku_Id);
+        PlayerPrefs.SetInt("set" + (System.Array.IndexOf(skus, sku_Id) + 1), 1);
+        PlayerPrefs.Save();
         
 
     }
