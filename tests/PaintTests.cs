@@ -9,10 +9,15 @@ public class PaintTests : Scene
 	{
 		PlayerPrefs.SetInt("set", 1);
 		PlayerPrefs.SetInt("CarSelect_Choice", 12);
+		// Set by the test to stand for GP1, which leaves it at 4 after all of the wash's praises.
+		bg.text_animation = 4;
 		GameObject excelent = Obj("Excelent");
 		Obj("sticker_sound");
 		Obj("tyre_changing_sound");
 		BackGround scene = Add<BackGround>("bg", 4.5f, 2.9f);
+		// Hidden in the scene file; Awake leaves them as they are.
+		scene.bar_sound.SetActive(false);
+		scene.pop_three.SetActive(false);
 		string[] values = { "paint", "stkr", "tyre" };
 		PaintToolBtns[] buttons = new PaintToolBtns[3];
 		for (int i = 0; i < 3; i++)
@@ -33,11 +38,11 @@ public class PaintTests : Scene
 		getTyreValue wheel = Add<getTyreValue>("wheel", 3.5f, 1);
 		Engine.Frame();
 		Assert.True(scene.simplecar12.activeSelf && scene.tyres1.activeSelf && scene.stiker1.activeSelf);
-		Assert.False(scene.simplecar11.activeSelf || scene.tyres2.activeSelf || scene.ToolBtns.activeSelf);
+		Assert.False(scene.simplecar11.activeSelf || scene.tyres2.activeSelf || scene.ToolBtns.activeSelf || scene.bar_sound.activeSelf);
 		Assert.False(slot.carStiker.GetComponent<Renderer>().enabled);
 		Engine.Step(0.6f);
 		Assert.True(scene.bar_sound.activeSelf);
-		Assert.False(scene.ToolBtns.activeSelf);
+		Assert.False(scene.ToolBtns.activeSelf || scene.pop_three.activeSelf);
 		Engine.Step(2);
 		Assert.True(scene.ToolBtns.activeSelf && scene.pop_three.activeSelf);
 

@@ -219,9 +219,9 @@ public class BackGround : MonoBehaviour {
             nextBtn.SetActive(true);
            
 
-            // text_animation is set to 1 right after, so the praise animation and sparks play once
-            // rather than every frame.
-            if (bg.text_animation == 0)
+            // GP1's praises leave text_animation at 4; it is moved on to 5 right after, so the praise
+            // animation and sparks play once rather than every frame.
+            if (bg.text_animation == 4)
             {
 
 
@@ -229,7 +229,7 @@ public class BackGround : MonoBehaviour {
                 // GetComponent throws.
                 GameObject.Find("Excelent").GetComponent<Animation>().Play();
 
-                bg.text_animation = 1;
+                bg.text_animation = 5;
 
                 Sparks_ps.Play();
 
