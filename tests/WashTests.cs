@@ -155,6 +155,12 @@ public class WashTests : Scene
 		Engine.Step(6.1f);
 		Assert.Equal(4, bg.text_animation);
 		Assert.True(Animating(scene.Vacum_Tool));
+		// The welds' end is taken once: its sparks stop and the vacuum's call ends at 7 s.
+		Assert.False(scene.Sparks_ps.isPlaying);
+		Engine.Step(1);
+		scene.Vacum_Tool.GetComponent<Animation>().Stop();
+		Engine.Step(1);
+		Assert.False(Animating(scene.Vacum_Tool));
 		Assert.Equal("internalScene", Load(next));
 	}
 }

@@ -243,14 +243,16 @@ public class bg : MonoBehaviour{
 			}
 
 		}
-        // Welding done. The vacuum animation starts 7 s later, and the final praise with
-        // vacum_final_chek follows 6 s later.
-        if (dragWelding.scratch1_colided_final == 1 && dragWelding.scratch2_colided_final == 1) {
+        // Welding done, taken once a scene (scratch_int_chek). The vacuum animation starts 7 s
+        // later, and the final praise with vacum_final_chek follows 6 s later.
+        if (dragWelding.scratch1_colided_final == 1 && dragWelding.scratch2_colided_final == 1 && scratch_int_chek == 0) {
+			scratch_int_chek = 1;
 			Destroy (scratchTool_Btn.GetComponent("scracth_tool_Btn"));
 			scratchTool_Btn.GetComponent<SpriteRenderer> ().sprite = changeSprite4;
             StartCoroutine(MyMethod());
 			StartCoroutine (MyMethodTextAnimation ());
 			Sparks_ps.Play ();
+			StartCoroutine (StopPs ());
         }
 
 		// Shower step: the wash button was released and all nine shower mask areas were hit.
@@ -361,6 +363,7 @@ public class bg : MonoBehaviour{
 		}
 		RotateTyres.destroy_pump = 0;
 		RotateTyre2.destroy_pump2 = 0;
+		scratch_int_chek = 0;
 		lits.SetActive (false);
 		// Hide every car and tool so Update shows only the selected one.
 		simplecar1.SetActive (false);
