@@ -30,6 +30,9 @@ public class SetSelectionTests : Scene
 		Assert.Equal(0, bg.text_animation);
 		Assert.Equal(1, PlayerPrefs.GetInt("set3"));
 		Assert.True(selection.lockk.activeSelf);
+		// Each set's lock icon follows its own key.
+		Assert.False(sets[0].locked_Obj.activeSelf || sets[2].locked_Obj.activeSelf);
+		Assert.True(sets[3].locked_Obj.activeSelf);
 
 		Engine.Click(sets[3].gameObject);
 		Assert.Null(Engine.levelAsked);

@@ -21,8 +21,8 @@ public class Set1 : MonoBehaviour {
 	 {
 	  
 
-		// The lock icon follows the "set4" key, whatever simpleCarSet holds.
-		if(PlayerPrefs.GetInt ("set4") == 0)
+		// The lock icon follows this set's key, for example "set4".
+		if(PlayerPrefs.GetInt ("set" + simpleCarSet) == 0)
 		{
 			locked_Obj.SetActive (true);
 		}
