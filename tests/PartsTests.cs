@@ -28,7 +28,9 @@ public class PartsTests : Scene
 		Assert.Equal(1, Spawned.woken);
 		Engine.Step(0.3f);
 		Assert.Equal(2, Spawned.woken);
-		Assert.Equal(4, enemy.GetComponent<Renderer>().sortingOrder);
+		// The copy is drawn in front; the prefab stays as it was.
+		Assert.Equal(4, GameObject.Find("enemy(Clone)").GetComponent<Renderer>().sortingOrder);
+		Assert.Equal(0, enemy.GetComponent<Renderer>().sortingOrder);
 		Engine.Step(5);
 		Assert.Equal(3, Spawned.woken);
 		background.transform.position = new Vector3(-6, 0, 0);

@@ -13,8 +13,8 @@ public class Spawner : MonoBehaviour {
 	void Spawn()
 	{
 		int a = Random.Range (0, enemies.Length);
-		Instantiate (enemies [a], transform.position, transform.rotation);
-		enemies[a].GetComponent<Renderer>().sortingOrder =4;
+		GameObject enemy = (GameObject) Instantiate (enemies [a], transform.position, transform.rotation);
+		enemy.GetComponent<Renderer>().sortingOrder =4;
 
 	}
 }
