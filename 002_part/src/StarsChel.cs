@@ -7,7 +7,7 @@ public class StarsChel : MonoBehaviour {
 	void  OnTriggerEnter2D(Collider2D other){
 		if (other.gameObject.tag == "air") {
 			Debug.Log ("g");
-			Destroy (GameObject.FindWithTag ("air"));
+			Destroy (other.gameObject);
 		}
 	}
 }

@@ -70,14 +70,16 @@ public class scracth_tool_Btn : MonoBehaviour {
 			}
 			
 			// Clearing these on release resets the weld flags, which also halts the timers in
-			// Update.
+			// Update; each timer starts again from 0 for a later weld.
 			if(dragWelding.scratch1_colided==1)
 			{
 				dragWelding.scratch1_colided=0;
+				clock_timer=0;
 			}
 			if(dragWelding.scratch2_colided==1)
 			{
 				dragWelding.scratch2_colided=0;
+				clock_timer2=0;
 			}
 		
 		}
@@ -94,7 +96,6 @@ public class scracth_tool_Btn : MonoBehaviour {
 			Debug.Log("tester");
 		clock_timer +=Time.deltaTime;
 			 seconds = Mathf.RoundToInt (clock_timer % 60);
-		// clock_timer is never reset, so on a later weld the condition is already true at once.
 		if(seconds>5){
 			gameObject.GetComponent<Animation>().Play();
 			scratch_tool_stop_animtn=0;

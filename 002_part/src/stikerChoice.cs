@@ -15,7 +15,10 @@ public class stikerChoice : MonoBehaviour {
 	
 	 void OnMouseUp() {
 		 
-		 GameObject.Find("sticker_sound").GetComponent<AudioSource>().Play();
+		 if(PlayerPrefs.GetInt("SoundPref") == 0)
+		 {
+			GameObject.Find("sticker_sound").GetComponent<AudioSource>().Play();
+		 }
 		 // getStikerValue polls this key every frame, so saving it here changes the car's sticker.
 		 PlayerPrefs.SetInt("stikerPref", stikerValue);
 		 PlayerPrefs.Save();	
