@@ -7,7 +7,7 @@ public partial class moveViper : MonoBehaviour {
 	Vector3 offset;
 	bool dragging;
 	
-	// Called once per frame from Update in the other part
+	// Called once per frame from Update in moveViper.cs
 	void clickToMove () {
 		//click to move
 		if(Input.GetMouseButtonDown(0)) {
