@@ -28,13 +28,13 @@ public class BatryCableJoining_Bg : MonoBehaviour {
 		spark2.SetActive (false);
 		sparks.SetActive (false);
 	}
-    IEnumerator MyMethod()
+    IEnumerator ShowSparks()
     {
         yield return new WaitForSeconds(2f);
         sparks.SetActive(true);
         cureent_flow.SetActive(true);
     }
-    IEnumerator MyMethod2()
+    IEnumerator ShowNextBtn()
     {
         yield return new WaitForSeconds(4);
         superb_sound.SetActive(true);
@@ -44,8 +44,8 @@ public class BatryCableJoining_Bg : MonoBehaviour {
 	void Update () {
 	// Sparks appear 2 s after both cables connect, and the next button after 4 s.
 	if(PlayerPrefs.GetInt("batry")==1 && PlayerPrefs.GetInt("batry2")==1)
-		{       StartCoroutine(MyMethod());
-                StartCoroutine(MyMethod2()); 
+		{       StartCoroutine(ShowSparks());
+                StartCoroutine(ShowNextBtn()); 
         }
 	}
 }

@@ -37,7 +37,7 @@ public class BatrySceneBg : MonoBehaviour {
 						c4set.SetActive (true);
 				}
 
-        StartCoroutine(MyMethod());
+        StartCoroutine(ShowTools());
 
 
         // Static flags survive scene loads. After GoBak and GoToReturn have each been pressed,
@@ -50,7 +50,7 @@ public class BatrySceneBg : MonoBehaviour {
     /// <summary>
     /// Tool buttons and the pop sound appear 2 s after the coroutine starts.
     /// </summary>
-    IEnumerator MyMethod()
+    IEnumerator ShowTools()
     {
         yield return new WaitForSeconds(2f);
         tools_Btns.SetActive(true);

@@ -24,14 +24,14 @@ public class RadiatorBg : MonoBehaviour {
 
 
 	/// <summary>
-	/// Once Radiator_Water.Col_chek is 1, MyMethod is started again on every frame.
+	/// Once Radiator_Water.Col_chek is 1, StopWater is started again on every frame.
 	/// </summary>
 	void Update () 
 
 	{
 				if (Radiator_Water.Col_chek == 1)
 				 {
-						StartCoroutine (MyMethod ());
+						StartCoroutine (StopWater ());
 				}
 		}
 
@@ -42,7 +42,7 @@ public class RadiatorBg : MonoBehaviour {
 	/// After 5 s this stops the water and its sound, then shows praise and the next button. An
 	/// object named "water_shower_sound" must exist, or this throws.
 	/// </summary>
-	IEnumerator MyMethod()
+	IEnumerator StopWater()
 	{
 		
 		yield return new WaitForSeconds(5);

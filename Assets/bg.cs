@@ -249,8 +249,8 @@ public class bg : MonoBehaviour{
 			scratch_int_chek = 1;
 			Destroy (scratchTool_Btn.GetComponent("scracth_tool_Btn"));
 			scratchTool_Btn.GetComponent<SpriteRenderer> ().sprite = changeSprite4;
-            StartCoroutine(MyMethod());
-			StartCoroutine (MyMethodTextAnimation ());
+            StartCoroutine(PlayVacum());
+			StartCoroutine (VacumTextAnimation ());
 			Sparks_ps.Play ();
 			StartCoroutine (StopPs ());
         }
@@ -269,7 +269,7 @@ public class bg : MonoBehaviour{
 			Destroy (shower);
 			sponge.SetActive (true);
 			hand_spong_animation.SetActive (true);
-			StartCoroutine (MyMethod2());
+			StartCoroutine (ClearShowerMasks());
 			// Cleared so this block runs only once per shower click.
 			Wash_Tool_Btn.tool_Clik_shower = 0;
 		}
@@ -300,7 +300,7 @@ public class bg : MonoBehaviour{
 		}
 }
 
-	IEnumerator MyMethod(){
+	IEnumerator PlayVacum(){
 		yield return new WaitForSeconds(7f);
 		Vacum_Tool.GetComponent<Animation> ().Play();
 	}
@@ -316,7 +316,7 @@ public class bg : MonoBehaviour{
 	/// <summary>
 	/// After 1 s, resets the nine shower mask flags and ends the sparks.
 	/// </summary>
-	IEnumerator MyMethod2(){
+	IEnumerator ClearShowerMasks(){
 		yield return new WaitForSeconds(1f);
 		maskChek_col.mask_value1 = 0;
 		maskChek_col.mask_value2 = 0;
@@ -330,7 +330,7 @@ public class bg : MonoBehaviour{
 		Sparks_ps.Stop();
 	}
 
-	IEnumerator MyMethodTextAnimation(){
+	IEnumerator VacumTextAnimation(){
 		yield return new WaitForSeconds(6f);
 		vacum_final_chek = 1;
 		Vacum_Tool.GetComponent<Animation> ().Play();

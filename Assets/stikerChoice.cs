@@ -25,11 +25,11 @@ public class stikerChoice : MonoBehaviour {
 		
 		particles.Play();
 		// The particles run for one second and then stop.
-		StartCoroutine(MyMet());
+		StartCoroutine(StopParticles());
 	 }
 	
 	
-	IEnumerator MyMet () {
+	IEnumerator StopParticles () {
         yield return new WaitForSeconds(1);
         particles.Stop();
     }

@@ -36,7 +36,7 @@ public class tyreChange : MonoBehaviour {
 		
 	
 		particles.Play();
-		StartCoroutine(MyMet());
+		StartCoroutine(StopParticles());
 		
 		
 		
@@ -52,7 +52,7 @@ public class tyreChange : MonoBehaviour {
 		
 	
 	
-	IEnumerator MyMet () {
+	IEnumerator StopParticles () {
         yield return new WaitForSeconds(1);
         particles.Stop();
     }
