@@ -76,20 +76,20 @@ public class Sponge_Tool : MonoBehaviour
 		Soap_drag_chek=1;	
 		//layer sorting - change the order of the rendered layer
 		GameObject.Find("WaterLayer").transform.GetComponent<Renderer>().sortingOrder=12;
-		//Get the specific position from the variable CurPosition on the next frame when the mouse is dragged
+		//Get the specific position from the variable CurrentPosition on the next frame when the mouse is dragged
 		Vector3 CurrentPosition = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z);
-		//Replace the curr world position to the CupPosition, where the sponge has been clicked and dragged
-		Vector3 CupPosition = Camera.main.ScreenToWorldPoint (CurrentPosition)+ offset;
+		//Replace the curr world position to the SpongePosition, where the sponge has been clicked and dragged
+		Vector3 SpongePosition = Camera.main.ScreenToWorldPoint (CurrentPosition)+ offset;
 		
-		transform.position = CupPosition;
+		transform.position = SpongePosition;
 
 		// A mark is only placed while the sponge centre lies strictly inside the water sprite's
 		// bounds; positions on the edge leave no mark.
-		if (CupPosition.x>_smask.GetBounds().min.x && CupPosition.x<_smask.GetBounds().max.x && CupPosition.y>_smask.GetBounds().min.y && CupPosition.y<_smask.GetBounds().max.y) {
+		if (SpongePosition.x>_smask.GetBounds().min.x && SpongePosition.x<_smask.GetBounds().max.x && SpongePosition.y>_smask.GetBounds().min.y && SpongePosition.y<_smask.GetBounds().max.y) {
 
 			// Marks are created at z 0 and parented under "MaskObject", so destroyChilds can find
 			// and remove them on the next grab.
-			GameObject temp_val = Instantiate(pef, new Vector3 (CupPosition.x,CupPosition.y,0),Quaternion.identity) as GameObject;
+			GameObject temp_val = Instantiate(pef, new Vector3 (SpongePosition.x,SpongePosition.y,0),Quaternion.identity) as GameObject;
 			temp_val.transform.parent = GameObject.Find("MaskObject").transform;
 		}
 			
