@@ -39,11 +39,11 @@ public class Shower_Mask : MonoBehaviour
     {
         // Destroy is deferred to the end of the frame, so GetChild(d) still finds every original
         // child during the loop.
-        int num = GameObject.Find("MaskObject").transform.childCount;
-        Debug.Log("MASK COUNTER IS " + num);
-        if (num != 0)
+        int counter = GameObject.Find("MaskObject").transform.childCount;
+        Debug.Log("MASK COUNTER IS " + counter);
+        if (counter != 0)
         {
-            for (int d = 0; d < num; d++)
+            for (int d = 0; d < counter; d++)
             {
                 Destroy(GameObject.Find("MaskObject").transform.GetChild(d).gameObject);
             }
@@ -72,8 +72,8 @@ public class Shower_Mask : MonoBehaviour
     {
         Debug.Log("tp" + this.transform.position.x);
         // Reapplied on every drag frame so dustLayer (13) draws over DuplicateLayer (12).
-        UnityEngine.GameObject.Find("DuplicateLayer").transform.GetComponent<Renderer>().sortingOrder = 12;
-        UnityEngine.GameObject.Find("dustLayer").transform.GetComponent<Renderer>().sortingOrder = 13;
+        GameObject.Find("DuplicateLayer").transform.GetComponent<Renderer>().sortingOrder = 12;
+        GameObject.Find("dustLayer").transform.GetComponent<Renderer>().sortingOrder = 13;
         Vector3 insPos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 pos = Camera.main.ScreenToWorldPoint(insPos) + offset;
         transform.position = pos;
