@@ -45,7 +45,6 @@ public class dragBlueCable : MonoBehaviour
     {
 		
         hand.SetActive(false);
-        Vector3 screenPos = Camera.main.WorldToScreenPoint(transform.position);
 			// Uses the x and y cached in Update. The z of 2 is the distance in front of the
 			// camera.
 			transform.position = Camera.main.ScreenToWorldPoint (new Vector3 (x, y, 2f));
