@@ -3,7 +3,6 @@ using Xunit;
 
 public class BatteryTests : Scene
 {
-	// Job 14.
 	[Fact]
 	public void BothCablesJoinedSparkAndThenShowTheNextButton()
 	{
@@ -50,7 +49,6 @@ public class BatteryTests : Scene
 		hub.nextBtn = Add<moveToPaintScene>("next", 3, 0).gameObject;
 	}
 
-	// Job 12.
 	[Fact]
 	public void HubShowsTheSetsCarAndLeadsToEachJobUntilItIsDone()
 	{
@@ -87,7 +85,6 @@ public class BatteryTests : Scene
 		Engine.Frame();
 	}
 
-	// Job 13.
 	[Fact]
 	public void MechanicCheckPointsAtWhatIsLeftAndGoBakMarksTheBatteryDone()
 	{
@@ -108,7 +105,6 @@ public class BatteryTests : Scene
 		Assert.Contains("ad: " + MoPubAds._interstitialOnGpEndId, log.ToString());
 	}
 
-	// Job 15.
 	[Fact]
 	public void TheBlowerBlowsTheDustOutThenPraiseAndTheNextButton()
 	{
@@ -134,7 +130,6 @@ public class BatteryTests : Scene
 		Assert.Null(Load(Add<moveToAirFilterScene>("toFilter")));
 	}
 
-	// Job 16.
 	[Fact]
 	public void TheShowerOnTheRadiatorRunsWaterForFiveSecondsThenPraise()
 	{
@@ -164,7 +159,6 @@ public class BatteryTests : Scene
 		Assert.Null(Load(Add<goToRadiator>("toRadiator")));
 	}
 
-	// Job 17.
 	[Fact]
 	public void HoldingThePumpFillsTheTankAndOnlyAFullTankStartsTheEngine()
 	{

@@ -3,7 +3,6 @@ using Xunit;
 
 public class MenuTests : Scene
 {
-	// Job 1.
 	[Fact]
 	public void SplashSlidesRightWithMusicAndThenLoadsTheMainMenu()
 	{
@@ -15,7 +14,6 @@ public class MenuTests : Scene
 		Assert.Equal("main_menu", Engine.levelAsked);
 	}
 
-	// Job 2.
 	[Fact]
 	public void SoundAndMusicButtonsStoreTheirPrefsAndSwapTheirIcons()
 	{
@@ -44,7 +42,6 @@ public class MenuTests : Scene
 		Assert.True(Playing(musicOn.BakGround));
 	}
 
-	// Job 3.
 	[Fact]
 	public void ExitDialogOpensWithAnAdClosesQuitsAndLetsPlayBtnLoad()
 	{
@@ -96,7 +93,6 @@ public class MenuTests : Scene
 		Assert.Null(Engine.androidCall);
 	}
 
-	// Job 4.
 	[Fact]
 	public void PlayButtonSwapsItsSpriteAndLoadsOnlyAKnownScene()
 	{
@@ -111,7 +107,6 @@ public class MenuTests : Scene
 		Assert.Equal("set_selection", Engine.levelAsked);
 	}
 
-	// Job 5.
 	[Fact]
 	public void FeedbackAsksTheAndroidBridgeForTheEmailActivityOnRelease()
 	{
@@ -123,7 +118,6 @@ public class MenuTests : Scene
 		Assert.Equal("com.oas.emailcompose.EmailActivity.instance", Engine.androidCall);
 	}
 
-	// Job 6.
 	[Fact]
 	public void LikeNowOpensTheStoreAndIsRememberedRateLaterOnlyCloses()
 	{

@@ -3,7 +3,6 @@ using Xunit;
 
 public class PaintTests : Scene
 {
-	// Job 18.
 	[Fact]
 	public void PaintSceneOpensItsPanelsAndShowsNextAndPraiseOnceStickerAndTyresAreOn()
 	{
@@ -80,7 +79,6 @@ public class PaintTests : Scene
 		return finale;
 	}
 
-	// Job 19.
 	[Fact]
 	public void FinaleSlidesTheToolsOutLiftsTheCarDrivesOffAndOffersTheWayBack()
 	{

@@ -10,7 +10,6 @@ public class PartsTests : Scene
 		void Awake() { woken++; }
 	}
 
-	// Job 20.
 	[Fact]
 	public void SmallPartsClampSpawnWrapKeepAndLoadTheirScenes()
 	{

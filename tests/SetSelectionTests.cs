@@ -17,7 +17,6 @@ public class SetSelectionTests : Scene
 		Engine.Frame();
 	}
 
-	// Job 8.
 	[Fact]
 	public void StartClearsTheLastCarAndAnUnlockedSetLoadsCarSelection()
 	{
@@ -43,7 +42,6 @@ public class SetSelectionTests : Scene
 		Assert.Equal("car_selection", Engine.levelAsked);
 	}
 
-	// Job 7.
 	[Fact]
 	public void TheStoreAnswersUnpaidAndOnlyAPaidAnswerRemovesTheAdsOrUnlocksTheSet()
 	{
@@ -74,7 +72,6 @@ public class SetSelectionTests : Scene
 		Assert.Equal("car_selection", Engine.levelAsked);
 	}
 
-	// Job 9.
 	[Fact]
 	public void ACarChoiceIsStoredShowsAnAdAndLoadsTheWashASecondLater()
 	{

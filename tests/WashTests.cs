@@ -4,7 +4,6 @@ using Xunit;
 
 public class WashTests : Scene
 {
-	// Job 11.
 	[Fact]
 	public void VacuumingAllSeventeenPiecesOfJunkShowsTheNextButton()
 	{
@@ -49,7 +48,6 @@ public class WashTests : Scene
 		Assert.True(Animating(vacuum.gameObject));
 	}
 
-	// Job 10.
 	[Fact]
 	public void WashAndRepairGoesToolByToolToTheVacuumAndEachPraisePlaysOnce()
 	{
